@@ -1,0 +1,8 @@
+namespace DORDEBEX_IRecordService
+{
+    public interface IRecordService
+    {
+        ILocationStatusChangeRecordSetvice LocationStatusChangeRecordSetvice { get; }
+        IStockQuantityChangeRecordService StockQuantityChangeRecordService { get; }
+    }
+}
