@@ -32,10 +32,11 @@ namespace CalviNo
             stockQuantityChangeRecords = _mapper.Map<List<Dt_StockQuantityChangeRecord>>(stockInfoDetails);
             int index = 0;
             decimal currentQuantity = 0;
+            bool increase = totalQuantity > beforeQuantity;
             stockQuantityChangeRecords.ForEach(x => {
                 x.PalleCode = stockInfo.PalletCode;
                 x.BeforeQuantity = beforeQuantity;
-                if (totalQuantity > beforeQuantity)
+                if (increase)
                 {
                     x.ChangeQuantity = stockInfoDetails[index].StockQuantity;
                     currentQuantity += stockInfoDetails[index].StockQuantity;
