@@ -31,7 +31,6 @@ namespace CalviNo
             // source order and count.
             stockQuantityChangeRecords = _mapper.Map<List<Dt_StockQuantityChangeRecord>>(stockInfoDetails);
             int index = 0;
-            decimal currentQuantity = 0;
             bool increase = totalQuantity > beforeQuantity;
             stockQuantityChangeRecords.ForEach(x => {
                 x.PalleCode = stockInfo.PalletCode;
@@ -39,13 +38,11 @@ namespace CalviNo
                 if (increase)
                 {
                     x.ChangeQuantity = stockInfoDetails[index].StockQuantity;
-                    currentQuantity += stockInfoDetails[index].StockQuantity;
                     x.AfterQuantity = stockInfoDetails[index].StockQuantity + beforeQuantity;
                 }
                 else
                 {
                     x.ChangeQuantity = -stockInfoDetails[index].StockQuantity;
-                    currentQuantity -= stockInfoDetails[index].StockQuantity;
                     x.AfterQuantity = beforeQuantity - stockInfoDetails[index].StockQuantity;
                 }
                 x.ChangeType = UtilConvert.ObjToInt(changeType);
