@@ -26,10 +26,9 @@ namespace CalviNo
         /// </summary>
         public void AddStockChangeRecord(Dt_StockInfo stockInfo, List<Dt_StockInfoDetail> stockInfoDetails, decimal beforeQuantity, decimal totalQuantity, StockChangeType changeType)
         {
-            var stockQuantityChangeRecords = new List<Dt_StockQuantityChangeRecord> { };
             // Records are paired with stockInfoDetails by index, so the mapped list must keep the
             // source order and count.
-            stockQuantityChangeRecords = _mapper.Map<List<Dt_StockQuantityChangeRecord>>(stockInfoDetails);
+            var stockQuantityChangeRecords = _mapper.Map<List<Dt_StockQuantityChangeRecord>>(stockInfoDetails);
             int index = 0;
             bool increase = totalQuantity > beforeQuantity;
             stockQuantityChangeRecords.ForEach(x => {
